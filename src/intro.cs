@@ -103,9 +103,19 @@ public class Intro : Form
       adbutton.Click += new System.EventHandler(this.NewButton_Click);
       this.Controls.Add(adbutton);
 
+      Button startButton = new Button();
+      startButton.Name = "start";
+      startButton.Text = "Start";
+      startButton.Font = h2;
+      startButton.AutoSize = true;
+      startButton.Top = adbutton.Top + adbutton.Height + 10;
+      startButton.Left = 10;
+      startButton.Click += new System.EventHandler(this.NewButton_Click);
+      this.Controls.Add(startButton);
+
       // Resizes the client area to fit the lowest control plus a 10 pixel margin, after all
       // heights are known.
-      ClientSize = new Size(380, adbutton.Top+adbutton.Height+10);
+      ClientSize = new Size(380, startButton.Top+startButton.Height+10);
   }
 
     private void Form1_SizeChanged(object sender, System.EventArgs e) 
