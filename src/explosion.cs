@@ -77,12 +77,12 @@ class Explosion {
 
     /// <summary>
     /// Draws four copies of the sprite, below, above, right and left of the centre, each dist
-    /// pixels away.
+    /// pixels away; nothing when the sprite failed to load.
     /// </summary>
     public void draw(Graphics g) {
 	int tx, ty;
 	for(int i=0;i<explo.Length;i++) {
-	    if (explo[i].active) {
+	    if (explo[i].active && explosion_img != null) {
 		tx = explo[i].x;
 		ty = explo[i].y + explo[i].dist;
 		g.DrawImage(explosion_img, tx, ty);

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Reflection;
 using Xunit;
 
 // Draws the explosions into a bitmap and compares it, pixel by pixel, with
@@ -68,5 +69,20 @@ public class ExplosionTests {
 	explosion.add(400, 30);
 	explosion.reset();
 	same(render(g => {}), explosion);
+    }
+
+    [Fact]
+    public void a_missing_sprite_draws_nothing_instead_of_throwing() {
+	// A sprite that failed to load leaves explosion_img null
+	FieldInfo img = typeof(Explosion).GetField("explosion_img", BindingFlags.NonPublic | BindingFlags.Static);
+	object saved = img.GetValue(null);
+	try {
+	    img.SetValue(null, null);
+	    Explosion explosion = new Explosion();
+	    explosion.add(40, 30);
+	    same(render(g => {}), explosion);
+	} finally {
+	    img.SetValue(null, saved);
+	}
     }
 }
