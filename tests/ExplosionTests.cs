@@ -73,12 +73,12 @@ public class ExplosionTests {
 
     [Fact]
     public void a_missing_sprite_draws_nothing_instead_of_throwing() {
+	Explosion explosion = new Explosion(); // loads the sprite, once
 	// A sprite that failed to load leaves explosion_img null
 	FieldInfo img = typeof(Explosion).GetField("explosion_img", BindingFlags.NonPublic | BindingFlags.Static);
 	object saved = img.GetValue(null);
 	try {
 	    img.SetValue(null, null);
-	    Explosion explosion = new Explosion();
 	    explosion.add(40, 30);
 	    same(render(g => {}), explosion);
 	} finally {
