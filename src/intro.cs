@@ -26,7 +26,7 @@ public class Intro : Form
       this.StartPosition = FormStartPosition.CenterParent;
 
       // Keeps the sponsor button centred if the client width changes after layout.
-      this.SizeChanged += new System.EventHandler(Form1_SizeChanged);
+      this.SizeChanged += new System.EventHandler(Intro_SizeChanged);
 
       Label welcome = new Label();
       welcome.Width = this.ClientRectangle.Width;
@@ -118,7 +118,7 @@ public class Intro : Form
       ClientSize = new Size(380, startButton.Top+startButton.Height+10);
   }
 
-    private void Form1_SizeChanged(object sender, System.EventArgs e) 
+    private void Intro_SizeChanged(object sender, System.EventArgs e) 
     {
 	adbutton.Left = (ClientSize.Width - adbutton.Width)/2;
     }
