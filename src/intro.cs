@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Reflection;
-using System.IO;
 
 public class Intro : Form
 {
@@ -82,14 +81,9 @@ public class Intro : Form
       this.Controls.Add(welcome4);
 
 
-      Assembly myAssembly = 
-	Assembly.GetExecutingAssembly();//the assembly for this class  
-
       // The resource name must match the embedded resource exactly.
-      Stream myStream = 
-	myAssembly.GetManifestResourceStream("topcashback.png");
-      System.Drawing.Bitmap img = 
-	new System.Drawing.Bitmap(myStream); // the image is now in memory
+      System.Drawing.Bitmap img = new System.Drawing.Bitmap(
+	Assembly.GetExecutingAssembly().GetManifestResourceStream("topcashback.png")); // the image is now in memory
 
       adbutton = new Button();
       // This Name selects the cashback link in NewButton_Click.
