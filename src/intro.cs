@@ -109,7 +109,7 @@ public class Intro : Form
 
       // Resizes the client area to fit the lowest control plus a 10 pixel margin, after all
       // heights are known.
-      ClientSize = new Size(380, startButton.Top+startButton.Height+10);
+      ClientSize = new Size(ClientSize.Width, startButton.Top+startButton.Height+10);
   }
 
     private void Intro_SizeChanged(object sender, System.EventArgs e) 
