@@ -49,23 +49,23 @@ public class Intro : Form
       this.Controls.Add(welcome2);
 
 
-      Button newGameButton = new Button();
+      Button homePageButton = new Button();
       // The Name, not the Text, picks the page opened in NewButton_Click, so the two must match.
-      newGameButton.Name = "quatatra";
-      newGameButton.Text = "https://quatatra.example";
-      newGameButton.Font = h2;
-      newGameButton.AutoSize = true;
-      newGameButton.Top = welcome2.Top + welcome2.Height;
-      newGameButton.Left = 10;
-      newGameButton.Click += new System.EventHandler(this.NewButton_Click);
-      this.Controls.Add(newGameButton);
+      homePageButton.Name = "quatatra";
+      homePageButton.Text = "https://quatatra.example";
+      homePageButton.Font = h2;
+      homePageButton.AutoSize = true;
+      homePageButton.Top = welcome2.Top + welcome2.Height;
+      homePageButton.Left = 10;
+      homePageButton.Click += new System.EventHandler(this.NewButton_Click);
+      this.Controls.Add(homePageButton);
 
       Label welcome3 = new Label();
       welcome3.Width = this.ClientRectangle.Width;
       welcome3.Font = h1;
       welcome3.Text = "Support This Game";
       // An extra 20 pixels separate the link section from the sponsor section.
-      welcome3.Top = newGameButton.Top + newGameButton.Height + 20;
+      welcome3.Top = homePageButton.Top + homePageButton.Height + 20;
       welcome3.Left = 10;
       this.Controls.Add(welcome3);
 
