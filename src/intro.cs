@@ -27,26 +27,26 @@ public class Intro : Form
       // Keeps the sponsor button centred if the client width changes after layout.
       this.SizeChanged += new System.EventHandler(Intro_SizeChanged);
 
-      Label welcome = new Label();
-      welcome.Width = this.ClientRectangle.Width;
-      welcome.Font = h1;
-      welcome.Text = "Home Page";
-      welcome.Left = 10;
-      welcome.Top = 10;
-      this.Controls.Add(welcome);
+      Label homePageHeading = new Label();
+      homePageHeading.Width = this.ClientRectangle.Width;
+      homePageHeading.Font = h1;
+      homePageHeading.Text = "Home Page";
+      homePageHeading.Left = 10;
+      homePageHeading.Top = 10;
+      this.Controls.Add(homePageHeading);
 
-      Label welcome2 = new Label();
-      welcome2.Font = h2;
-      welcome2.Width = this.ClientRectangle.Width;
+      Label homePageText = new Label();
+      homePageText.Font = h2;
+      homePageText.Width = this.ClientRectangle.Width;
       // Height 0 leaves height unbounded, so AutoSize wraps text at width-20 and grows downward.
-      welcome2.MaximumSize = new System.Drawing.Size(this.ClientRectangle.Width-20,0);
-      welcome2.AutoSize = true;
-      welcome2.Text = "Click the button below to find updates and more games and applications!";
+      homePageText.MaximumSize = new System.Drawing.Size(this.ClientRectangle.Width-20,0);
+      homePageText.AutoSize = true;
+      homePageText.Text = "Click the button below to find updates and more games and applications!";
       // Each control is placed below the previous one, so this order of steps sets the vertical
       // layout.
-      welcome2.Top = welcome.Top + welcome.Height;
-      welcome2.Left = 10;
-      this.Controls.Add(welcome2);
+      homePageText.Top = homePageHeading.Top + homePageHeading.Height;
+      homePageText.Left = 10;
+      this.Controls.Add(homePageText);
 
 
       Button homePageButton = new Button();
@@ -55,30 +55,30 @@ public class Intro : Form
       homePageButton.Text = "https://quatatra.example";
       homePageButton.Font = h2;
       homePageButton.AutoSize = true;
-      homePageButton.Top = welcome2.Top + welcome2.Height;
+      homePageButton.Top = homePageText.Top + homePageText.Height;
       homePageButton.Left = 10;
       homePageButton.Click += new System.EventHandler(this.NewButton_Click);
       this.Controls.Add(homePageButton);
 
-      Label welcome3 = new Label();
-      welcome3.Width = this.ClientRectangle.Width;
-      welcome3.Font = h1;
-      welcome3.Text = "Support This Game";
+      Label supportHeading = new Label();
+      supportHeading.Width = this.ClientRectangle.Width;
+      supportHeading.Font = h1;
+      supportHeading.Text = "Support This Game";
       // An extra 20 pixels separate the link section from the sponsor section.
-      welcome3.Top = homePageButton.Top + homePageButton.Height + 20;
-      welcome3.Left = 10;
-      this.Controls.Add(welcome3);
+      supportHeading.Top = homePageButton.Top + homePageButton.Height + 20;
+      supportHeading.Left = 10;
+      this.Controls.Add(supportHeading);
 
-      Label welcome4 = new Label();
-      welcome4.Font = h2;
-      welcome4.Width = this.ClientRectangle.Width-20;
-      welcome4.MaximumSize = new System.Drawing.Size(this.ClientRectangle.Width-20,0);
-      welcome4.AutoSize = true;
-      welcome4.Text += "Earn money shopping online with the UK's"; 
-      welcome4.Text += " leading cashback website! Click the button below to find out more!";
-      welcome4.Top = welcome3.Top + welcome3.Height;
-      welcome4.Left = 10;
-      this.Controls.Add(welcome4);
+      Label supportText = new Label();
+      supportText.Font = h2;
+      supportText.Width = this.ClientRectangle.Width-20;
+      supportText.MaximumSize = new System.Drawing.Size(this.ClientRectangle.Width-20,0);
+      supportText.AutoSize = true;
+      supportText.Text += "Earn money shopping online with the UK's"; 
+      supportText.Text += " leading cashback website! Click the button below to find out more!";
+      supportText.Top = supportHeading.Top + supportHeading.Height;
+      supportText.Left = 10;
+      this.Controls.Add(supportText);
 
 
       // The resource name must match the embedded resource exactly.
@@ -93,7 +93,7 @@ public class Intro : Form
       adbutton.Height = img.Height;
       // Centred horizontally; integer division rounds an odd leftover down.
       adbutton.Left = (ClientSize.Width - adbutton.Width)/2;
-      adbutton.Top = welcome4.Top + welcome4.Height + 10;
+      adbutton.Top = supportText.Top + supportText.Height + 10;
       adbutton.Click += new System.EventHandler(this.NewButton_Click);
       this.Controls.Add(adbutton);
 
