@@ -50,14 +50,14 @@ public class Intro : Form
 
 
       Button homePageButton = new Button();
-      // The Name, not the Text, picks the page opened in NewButton_Click, so the two must match.
+      // The Name, not the Text, picks the page opened in Button_Click, so the two must match.
       homePageButton.Name = "quatatra";
       homePageButton.Text = "https://quatatra.example";
       homePageButton.Font = h2;
       homePageButton.AutoSize = true;
       homePageButton.Top = homePageText.Top + homePageText.Height;
       homePageButton.Left = 10;
-      homePageButton.Click += new System.EventHandler(this.NewButton_Click);
+      homePageButton.Click += new System.EventHandler(this.Button_Click);
       this.Controls.Add(homePageButton);
 
       Label supportHeading = new Label();
@@ -86,7 +86,7 @@ public class Intro : Form
 	Assembly.GetExecutingAssembly().GetManifestResourceStream("topcashback.png")); // the image is now in memory
 
       adbutton = new Button();
-      // This Name selects the cashback link in NewButton_Click.
+      // This Name selects the cashback link in Button_Click.
       adbutton.Name = "playasia";
       adbutton.BackgroundImage = img;
       adbutton.Width = img.Width;
@@ -94,7 +94,7 @@ public class Intro : Form
       // Centred horizontally; integer division rounds an odd leftover down.
       adbutton.Left = (ClientSize.Width - adbutton.Width)/2;
       adbutton.Top = supportText.Top + supportText.Height + 10;
-      adbutton.Click += new System.EventHandler(this.NewButton_Click);
+      adbutton.Click += new System.EventHandler(this.Button_Click);
       this.Controls.Add(adbutton);
 
       Button startButton = new Button();
@@ -104,7 +104,7 @@ public class Intro : Form
       startButton.AutoSize = true;
       startButton.Top = adbutton.Top + adbutton.Height + 10;
       startButton.Left = 10;
-      startButton.Click += new System.EventHandler(this.NewButton_Click);
+      startButton.Click += new System.EventHandler(this.Button_Click);
       this.Controls.Add(startButton);
 
       // Resizes the client area to fit the lowest control plus a 10 pixel margin, after all
@@ -137,7 +137,7 @@ public class Intro : Form
 	return true;
     }
 
-    private void NewButton_Click(object sender, EventArgs e) {
+    private void Button_Click(object sender, EventArgs e) {
 	Button button = (Button)sender;
 	// A button whose Name matches no case does nothing; "start" closes the dialog.
 	switch(button.Name) 
