@@ -80,19 +80,12 @@ class Explosion {
     /// pixels away; nothing when the sprite failed to load.
     /// </summary>
     public void draw(Graphics g) {
-	int tx, ty;
 	for(int i=0;i<explo.Length;i++) {
 	    if (explo[i].active && explosion_img != null) {
-		tx = explo[i].x;
-		ty = explo[i].y + explo[i].dist;
-		g.DrawImage(explosion_img, tx, ty);
-		ty = explo[i].y - explo[i].dist;
-		g.DrawImage(explosion_img, tx, ty);
-		ty = explo[i].y;
-		tx = explo[i].x + explo[i].dist;
-		g.DrawImage(explosion_img, tx, ty);
-		tx = explo[i].x - explo[i].dist;
-		g.DrawImage(explosion_img, tx, ty);
+		g.DrawImage(explosion_img, explo[i].x, explo[i].y + explo[i].dist);
+		g.DrawImage(explosion_img, explo[i].x, explo[i].y - explo[i].dist);
+		g.DrawImage(explosion_img, explo[i].x + explo[i].dist, explo[i].y);
+		g.DrawImage(explosion_img, explo[i].x - explo[i].dist, explo[i].y);
 	    }
 	}
     }
